@@ -56,12 +56,11 @@ public partial class App : Application
             HttpClient httpClient = new();
             var response = httpClient.GetStringAsync(url).ContinueWith(i =>
             {
-                return i.Result;
+                return i.IsCompletedSuccessfully ? i.Result : "";
             });
 
             // Blocks startup until the response arrives and only the text before the first '!' is
-            // used; a failed request or an empty body throws here instead of leaving ShowAds
-            // unchanged.
+            // used; a failed request reads as an empty reply, so ads stay on.
             String result = response.Result.Split('!')[0];
             // Only the exact lowercase text "false" turns ads off; any other reply keeps them on.
             if (result.Equals("false"))

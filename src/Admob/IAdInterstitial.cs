@@ -1,0 +1,7 @@
+namespace copaamerica2020.Admob
+{
+    public interface IAdInterstitial
+    {
+        bool ShowAd();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Globalization;
+
+namespace copaamerica2020.Localization
+{
+    public interface ILocalize
+    {
+        CultureInfo GetCurrentCultureInfo();
+        void SetLocale(CultureInfo ci);
+    }
+}

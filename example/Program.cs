@@ -4,7 +4,6 @@ using copaamerica2020;
 using copaamerica2020.Admob;
 using Android.Gms.Ads;
 using Android.Gms.Ads.Interstitial;
-using Microsoft.Maui.Controls;
 using Microsoft.Maui.Platform;
 
 Stubs.Device.Install();
@@ -13,7 +12,7 @@ if (args.Length > 1) Preferences.Set("timezone", args[1]);
 new MainActivity();
 
 var mauiApp = MauiProgram.CreateMauiApp();
-var app = (IApplication)mauiApp.Services.GetRequiredService<IApplication>();
+var app = mauiApp.Services.GetRequiredService<IApplication>();
 var context = new MauiContext(mauiApp.Services);
 var window = (Window)app.CreateWindow(new ActivationState(context));
 var shell = (Shell)window.Page;

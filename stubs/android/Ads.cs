@@ -13,6 +13,30 @@ namespace Android.Gms.Ads
     public class LoadAdError : Java.Lang.Object
     {
     }
+
+    public class AdSize : Java.Lang.Object
+    {
+        public static readonly AdSize Banner = new("Banner"), MediumRectangle = new("MediumRectangle");
+        readonly string name;
+
+        AdSize(string name) => this.name = name;
+
+        public override string ToString() => name;
+    }
+
+    public class AdView : Java.Lang.Object
+    {
+        public AdView(Android.Content.Context context)
+        {
+        }
+
+        public string AdUnitId { get; set; }
+        public AdSize AdSize { get; set; }
+        /// <summary>The request last loaded, null before any.</summary>
+        public AdRequest Request { get; private set; }
+
+        public void LoadAd(AdRequest request) => Request = request;
+    }
 }
 
 namespace Android.Gms.Ads.Interstitial
@@ -42,32 +66,5 @@ namespace Android.Gms.Ads.Interstitial
         }
 
         public void Show(Android.App.Activity activity) => Shown.Add((this, activity));
-    }
-}
-
-namespace Android.Gms.Ads
-{
-    public class AdSize : Java.Lang.Object
-    {
-        public static readonly AdSize Banner = new("Banner"), MediumRectangle = new("MediumRectangle");
-        readonly string name;
-
-        AdSize(string name) => this.name = name;
-
-        public override string ToString() => name;
-    }
-
-    public class AdView : Java.Lang.Object
-    {
-        public AdView(Android.Content.Context context)
-        {
-        }
-
-        public string AdUnitId { get; set; }
-        public AdSize AdSize { get; set; }
-        /// <summary>The request last loaded, null before any.</summary>
-        public AdRequest Request { get; private set; }
-
-        public void LoadAd(AdRequest request) => Request = request;
     }
 }

@@ -105,6 +105,8 @@ public class AppTests
         Assert.StartsWith("https://www.fctables.com/copaamerica/iframe/?type=league-scores&", Widgets(pages[0]).Single());
         Assert.Equal(["38919", "38920", "38921", "38922"], Widgets(pages[1]).Select(url => url.Split("&stage=")[1][..5]));
         Assert.StartsWith("https://www.fctables.com/copaamerica/iframe/?type=top-scorers&", Widgets(pages[2]).Single());
+        Assert.All(pages.SelectMany(page => page.GetVisualTreeDescendants().OfType<WebViewWithLoader>()),
+            widget => Assert.Contains($"&height={widget.WebView.HeightRequest}&", ((UrlWebViewSource)widget.WebView.Source).Url));
     }
 
     [Fact]

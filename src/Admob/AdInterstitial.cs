@@ -26,8 +26,9 @@ namespace copaamerica2020.Admob
 			if (App.ShowAds && adLoaded)
 			{
 				interstitialAd.Show(MainActivity.instance);
-				// A shown interstitial cannot be shown again, so the next one is requested right
-				// away.
+				// A shown interstitial cannot be shown again, so it is no longer counted as loaded
+				// and the next one is requested right away.
+				adLoaded = false;
 				LoadAd();
 				return true;
 			}

@@ -97,7 +97,7 @@ public partial class App : Application
             if (Preferences.ContainsKey("language"))
             {
                 // A saved language takes precedence over the device culture.
-                ci = new System.Globalization.CultureInfo(Preferences.Get("language", "en").ToString());
+                ci = new System.Globalization.CultureInfo(Preferences.Get("language", "en"));
             } else
             {
                 // iOS and android will use native language and culture, as no value stored in Preferences
